@@ -22,7 +22,7 @@ namespace Galaxy_AirJet.Tests
         public void StartOpensTheWindowAndListsTheLastFrame()
         {
             var lines = Run("Down\n");
-            Assert.Equal(new[] { "plays PowerBots.wav", "Galaxy AirJet: 467x263 shown at 934x526", "bg.jpg at 0,0", "jet.png at 0,2" }, lines[..4]);
+            Assert.Equal(new[] { "plays PowerBots.wav", "Galaxy AirJet: 467x263 shown at 934x526", "bg.jpg at 0,0", "jet.png at 0,2", "jet.png at 447,0" }, lines[..5]);
         }
 
         [Fact]

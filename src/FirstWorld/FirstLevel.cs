@@ -19,6 +19,7 @@ namespace Galaxy_AirJet.FirstWorld
         {
             AddGraphic(BG);
             AddGraphic(Jet);
+            Add(Bob);
             musicBG.Play();
         }
 
