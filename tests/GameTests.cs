@@ -45,12 +45,13 @@ namespace Galaxy_AirJet.Tests
             var streaks = Run("\n\n").Where(line => line.EndsWith(" tinted black")).Select(line => line.Split(' ', ','));
             Assert.Equal(new[] { "464", "469" }, streaks.Select(streak => streak[2]));
             Assert.All(streaks, streak => Assert.True(float.Parse(streak[3]) is >= 0 and < 263));
+            Assert.Equal(98, Run(new string('\n', 200)).Count(line => line.EndsWith("black")));
         }
 
         [Fact]
         public void MusicPlaysAtTheStartAndAgainOnceItHasEnded()
         {
-            // The start plays it once, this level once more, and the update after it has ended once again.
+            // Played by the start, by this level, and once more after it has ended.
             Run("");
             var level = new FirstLevel();
             level.Update();

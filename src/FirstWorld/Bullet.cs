@@ -18,6 +18,10 @@ namespace Galaxy_AirJet.FirstWorld
             base.Update();
             // Moves 5 pixels right per update, faster than the 2-pixel player steps.
             this.X = this.X + 5f;
+            if (this.X > Game.Instance.Width)
+            {
+                RemoveSelf();
+            }
         }
     }
 }

@@ -15,8 +15,12 @@ namespace Galaxy_AirJet.FirstWorld
         public override void Update()
         {
             base.Update();
-            // Moves 5 pixels left per update and is never removed once off screen.
+            // Moves 5 pixels left per update and is removed once fully off screen.
             this.X = this.X - 5f;
+            if (this.X < -16)
+            {
+                RemoveSelf();
+            }
         }
     }
 }

@@ -56,7 +56,7 @@ namespace Otter
 
         public void AddGraphic(Image image) => Graphics.Add(image);
 
-        public void Add(Entity entity) => Entities.Add(entity);
+        public void Add(Entity entity) => (entity.Scene = this).Entities.Add(entity);
 
         public virtual void Update()
         {
@@ -67,6 +67,7 @@ namespace Otter
     {
         public float X, Y;
         internal List<Image> Graphics = new();
+        internal Scene Scene;
 
         public Entity(float x, float y)
         {
@@ -75,6 +76,8 @@ namespace Otter
         }
 
         public void AddGraphic(Image image) => Graphics.Add(image);
+
+        public void RemoveSelf() => Scene.Entities.Remove(this);
 
         public virtual void Update()
         {
