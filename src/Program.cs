@@ -6,8 +6,7 @@ namespace Galaxy_AirJet
     {
         static void Main(string[] args)
         {
-            // The window is 467 by 263 game pixels, and level code reuses these numbers for spawn
-            // positions.
+            // The window is 467 by 263 game pixels.
             Otter.Game game = new Otter.Game("Galaxy AirJet", 467, 263);
 
             // Doubles the window size on screen without changing game coordinates.

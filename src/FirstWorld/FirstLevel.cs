@@ -7,9 +7,9 @@ namespace Galaxy_AirJet.FirstWorld
     class FirstLevel : Scene
     {
         /// <summary>
-        /// 467 - 20 places the enemy 20 pixels inside the right edge of the window.
+        /// Places the enemy 20 pixels inside the right edge of the window.
         /// </summary>
-        public Enemy Bob = new Enemy(467 - 20, 0);
+        public Enemy Bob = new Enemy(Game.Instance.Width - 20, 0);
         Image BG = new Image("bg.jpg"); // Background Image
         Sound musicBG = new Sound("PowerBots.wav");
         public float plrMovementSpeed = 2f;
@@ -29,14 +29,13 @@ namespace Galaxy_AirJet.FirstWorld
 
             for (int i = 0; i < 1; i++) // Makes the Moving Background
             {
-                // Starts 2 pixels past the 467-pixel right edge so each streak slides in from off
-                // screen.
-                Add(new MovingBackground(467 + 2, Otter.Rand.Float(Otter.Game.Instance.Height)));
+                // Starts 2 pixels past the right edge so each streak slides in from off screen.
+                Add(new MovingBackground(Game.Instance.Width + 2, Rand.Float(Game.Instance.Height)));
             }
 
             // Input for the player to move down and up
 
-            if ((Input.KeyDown(Key.Down) ||  Input.KeyDown(Key.S)) && Jet.Y < Otter.Game.Instance.Height - 64)
+            if ((Input.KeyDown(Key.Down) ||  Input.KeyDown(Key.S)) && Jet.Y < Game.Instance.Height - 64)
             {
                 Jet.Y = Jet.Y + plrMovementSpeed;
             }
