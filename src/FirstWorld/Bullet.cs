@@ -9,8 +9,7 @@ namespace Galaxy_AirJet.FirstWorld
         /// </summary>
         public Bullet(float x, float y) : base(x, y)
         {
-            Image img = new Image("bullet_2.png");
-            AddGraphic(img);
+            AddGraphic(new Image("bullet_2.png"));
         }
 
         public override void Update()

@@ -9,8 +9,7 @@ namespace Galaxy_AirJet.FirstWorld
         /// </summary>
         public Enemy(float x, float y) : base(x, y)
         {
-            Image img = new Image("jet.png");
-            AddGraphic(img);
+            AddGraphic(new Image("jet.png"));
         }
 
         public override void Update()
