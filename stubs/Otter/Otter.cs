@@ -56,7 +56,11 @@ namespace Otter
 
         public void AddGraphic(Image image) => Graphics.Add(image);
 
-        public void Add(Entity entity) => (entity.Scene = this).Entities.Add(entity);
+        public void Add(Entity entity)
+        {
+            entity.Scene = this;
+            Entities.Add(entity);
+        }
 
         public virtual void Update()
         {
